@@ -86,9 +86,9 @@ namespace MorroblivionGUI
 			MWFolder.Text = mwFolder;
 			OBFolder.Text = obFolder;
 
-			this.mwMaster = mwMaster;
-			this.mwMod = mwMod;
-			this.mwArchive = mwArchive;
+			this.mwMaster = new ArrayList(mwMaster);
+			this.mwMod = new ArrayList(mwMod);
+			this.mwArchive = new ArrayList(mwArchive);
 
 			OverwriteCheck.Checked = overwrite;
 			ModifyLoadCheck.Checked = modifyLoad;

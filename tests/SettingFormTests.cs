@@ -136,6 +136,27 @@ namespace MorroblivionGUI.Tests
 			}
 		}
 
+		[Fact]
+		public void CancelLeavesTheCallersListsAsTheyWere()
+		{
+			DialogResult result = DialogResult.None;
+			using (SettingForm form = create())
+			{
+				Dialogs.Answer(() => result = form.ShowDialog(), settings =>
+				{
+					Dialogs.AddFile(settings, "MasterAdd", dataFile("Tribunal.esm"));
+					list(settings, "ArchiveList").SelectedIndex = 0;
+					Dialogs.Click(settings, "ArchiveRemove");
+					Dialogs.Click(settings, "Cancel");
+				});
+				Assert.Equal(DialogResult.Cancel, result);
+				Assert.Equal(new object[] { "Morrowind.esm" }, mwMaster.ToArray());
+				Assert.Equal(new object[] { "Morrowind.bsa" }, mwArchive.ToArray());
+				Assert.Equal(new object[] { "Morrowind.esm", "Tribunal.esm" }, form.mwMaster.ToArray());
+				Assert.Empty(form.mwArchive);
+			}
+		}
+
 		SettingForm create()
 		{
 			return new SettingForm(mwFolder, obFolder, mwMaster, mwMod, mwArchive, false, true);
