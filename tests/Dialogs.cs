@@ -53,8 +53,10 @@ namespace MorroblivionGUI.Tests
 				}
 			};
 			timer.Start();
-			show();
-			timer.Dispose();
+			try
+			{ show(); }
+			finally
+			{ timer.Dispose(); }
 			if (failure != null)
 			{ ExceptionDispatchInfo.Capture(failure).Throw(); }
 			Assert.True(answered, "no dialog opened");
