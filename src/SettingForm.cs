@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 namespace MorroblivionGUI
@@ -152,9 +153,10 @@ namespace MorroblivionGUI
 		{
 			FileDialog.InitialDirectory = MWFolder.Text + "\\Data Files";
 			FileDialog.Filter = "Master Files (*.esm)|*.esm";
-			if (FileDialog.ShowDialog() == DialogResult.OK)
+			string dataFolder = MWFolder.Text.TrimEnd('\\', '/') + Path.DirectorySeparatorChar + "Data Files" + Path.DirectorySeparatorChar;
+			if (FileDialog.ShowDialog() == DialogResult.OK && FileDialog.FileName.StartsWith(dataFolder, StringComparison.OrdinalIgnoreCase))
 			{
-				string file = FileDialog.FileName.Substring(MWFolder.Text.Length+11);
+				string file = FileDialog.FileName.Substring(dataFolder.Length);
 				if (file.StartsWith("\\"))
 				{ file = file.Substring(1); }
 				mwMaster.Add(file);
@@ -175,9 +177,10 @@ namespace MorroblivionGUI
 		{
 			FileDialog.InitialDirectory = MWFolder.Text + "\\Data Files";
 			FileDialog.Filter = "Archive Files (*.bsa)|*.bsa";
-			if (FileDialog.ShowDialog() == DialogResult.OK)
+			string dataFolder = MWFolder.Text.TrimEnd('\\', '/') + Path.DirectorySeparatorChar + "Data Files" + Path.DirectorySeparatorChar;
+			if (FileDialog.ShowDialog() == DialogResult.OK && FileDialog.FileName.StartsWith(dataFolder, StringComparison.OrdinalIgnoreCase))
 			{
-				string file = FileDialog.FileName.Substring(MWFolder.Text.Length + 11);
+				string file = FileDialog.FileName.Substring(dataFolder.Length);
 				if (file.StartsWith("\\"))
 				{ file = file.Substring(1); }
 				mwArchive.Add(file);
@@ -198,9 +201,10 @@ namespace MorroblivionGUI
 		{
 			FileDialog.InitialDirectory = MWFolder.Text + "\\Data Files";
 			FileDialog.Filter = "Mod Files (*.esp)|*.esp";
-			if (FileDialog.ShowDialog() == DialogResult.OK)
+			string dataFolder = MWFolder.Text.TrimEnd('\\', '/') + Path.DirectorySeparatorChar + "Data Files" + Path.DirectorySeparatorChar;
+			if (FileDialog.ShowDialog() == DialogResult.OK && FileDialog.FileName.StartsWith(dataFolder, StringComparison.OrdinalIgnoreCase))
 			{
-				string file = FileDialog.FileName.Substring(MWFolder.Text.Length + 11);
+				string file = FileDialog.FileName.Substring(dataFolder.Length);
 				if (file.StartsWith("\\"))
 				{ file = file.Substring(1); }
 				mwMod.Add(file);

@@ -18,6 +18,7 @@ namespace MorroblivionGUI.Tests
 		readonly ArrayList mwMaster = new ArrayList { "Morrowind.esm" };
 		readonly ArrayList mwArchive = new ArrayList { "Morrowind.bsa" };
 		readonly ArrayList mwMod = new ArrayList();
+		readonly string[] outside;
 
 		public SettingFormTests()
 		{
@@ -26,8 +27,13 @@ namespace MorroblivionGUI.Tests
 			obFolder = Path.Combine(folder, "Oblivion") + Path.DirectorySeparatorChar;
 			Directory.CreateDirectory(Path.Combine(mwFolder, "Data Files"));
 			Directory.CreateDirectory(obFolder);
+			outside = new string[] { Path.Combine(folder, "Bloodmoon.esm"), Path.Combine(mwFolder, "Bloodmoon.bsa"), Path.Combine(mwFolder, "Data Files Backup", "Bloodmoon.esp") };
 			foreach (string file in new string[] { "Tribunal.esm", "Tribunal.bsa", "Tribunal.esp" })
 			{ File.WriteAllText(dataFile(file), ""); }
+			// Files outside Data Files: on a shorter path, in the Morrowind folder itself, and in a folder whose name starts with Data Files.
+			Directory.CreateDirectory(Path.Combine(mwFolder, "Data Files Backup"));
+			foreach (string file in outside)
+			{ File.WriteAllText(file, ""); }
 		}
 
 		public void Dispose()
@@ -106,6 +112,9 @@ namespace MorroblivionGUI.Tests
 					Dialogs.AddFile(settings, "ArchiveAdd", dataFile("Tribunal.bsa"));
 					Dialogs.AddFile(settings, "ModAdd", dataFile("Tribunal.esp"));
 					Dialogs.Answer(() => Dialogs.Click(settings, "ModAdd"), dialog => Dialogs.Click(dialog, "Cancel"));
+					Dialogs.AddFile(settings, "MasterAdd", outside[0]);
+					Dialogs.AddFile(settings, "ArchiveAdd", outside[1]);
+					Dialogs.AddFile(settings, "ModAdd", outside[2]);
 					Assert.Equal(new object[] { "Morrowind.esm", "Tribunal.esm" }, items(settings, "MasterList"));
 					Assert.Equal(new object[] { "Morrowind.bsa", "Tribunal.bsa" }, items(settings, "ArchiveList"));
 					Assert.Equal(new object[] { "Tribunal.esp" }, items(settings, "ModList"));
