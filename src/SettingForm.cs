@@ -157,8 +157,6 @@ namespace MorroblivionGUI
 			if (FileDialog.ShowDialog() == DialogResult.OK && FileDialog.FileName.StartsWith(dataFolder, StringComparison.OrdinalIgnoreCase))
 			{
 				string file = FileDialog.FileName.Substring(dataFolder.Length);
-				if (file.StartsWith("\\"))
-				{ file = file.Substring(1); }
 				mwMaster.Add(file);
 
 				refreshLists();
@@ -181,8 +179,6 @@ namespace MorroblivionGUI
 			if (FileDialog.ShowDialog() == DialogResult.OK && FileDialog.FileName.StartsWith(dataFolder, StringComparison.OrdinalIgnoreCase))
 			{
 				string file = FileDialog.FileName.Substring(dataFolder.Length);
-				if (file.StartsWith("\\"))
-				{ file = file.Substring(1); }
 				mwArchive.Add(file);
 
 				refreshLists();
@@ -205,8 +201,6 @@ namespace MorroblivionGUI
 			if (FileDialog.ShowDialog() == DialogResult.OK && FileDialog.FileName.StartsWith(dataFolder, StringComparison.OrdinalIgnoreCase))
 			{
 				string file = FileDialog.FileName.Substring(dataFolder.Length);
-				if (file.StartsWith("\\"))
-				{ file = file.Substring(1); }
 				mwMod.Add(file);
 
 				refreshLists();

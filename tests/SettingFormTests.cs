@@ -18,7 +18,6 @@ namespace MorroblivionGUI.Tests
 		readonly ArrayList mwMaster = new ArrayList { "Morrowind.esm" };
 		readonly ArrayList mwArchive = new ArrayList { "Morrowind.bsa" };
 		readonly ArrayList mwMod = new ArrayList();
-		readonly string[] outside;
 
 		public SettingFormTests()
 		{
@@ -27,13 +26,8 @@ namespace MorroblivionGUI.Tests
 			obFolder = Path.Combine(folder, "Oblivion") + Path.DirectorySeparatorChar;
 			Directory.CreateDirectory(Path.Combine(mwFolder, "Data Files"));
 			Directory.CreateDirectory(obFolder);
-			outside = new string[] { Path.Combine(folder, "Bloodmoon.esm"), Path.Combine(mwFolder, "Bloodmoon.bsa"), Path.Combine(mwFolder, "Data Files Backup", "Bloodmoon.esp") };
 			foreach (string file in new string[] { "Tribunal.esm", "Tribunal.bsa", "Tribunal.esp" })
 			{ File.WriteAllText(dataFile(file), ""); }
-			// Files outside Data Files: on a shorter path, in the Morrowind folder itself, and in a folder whose name starts with Data Files.
-			Directory.CreateDirectory(Path.Combine(mwFolder, "Data Files Backup"));
-			foreach (string file in outside)
-			{ File.WriteAllText(file, ""); }
 		}
 
 		public void Dispose()
@@ -104,6 +98,11 @@ namespace MorroblivionGUI.Tests
 		[Fact]
 		public void AddListsTheChosenFileByItsNameBelowDataFilesAndRemoveTakesTheSelectedOne()
 		{
+			// Files outside Data Files: on a shorter path, in the Morrowind folder itself, and in a folder whose name starts with Data Files.
+			string[] outside = { Path.Combine(folder, "Bloodmoon.esm"), Path.Combine(mwFolder, "Bloodmoon.bsa"), Path.Combine(mwFolder, "Data Files Backup", "Bloodmoon.esp") };
+			Directory.CreateDirectory(Path.Combine(mwFolder, "Data Files Backup"));
+			foreach (string file in outside)
+			{ File.WriteAllText(file, ""); }
 			using (SettingForm form = create())
 			{
 				Dialogs.Answer(() => form.ShowDialog(), settings =>
