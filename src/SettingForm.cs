@@ -145,7 +145,6 @@ namespace MorroblivionGUI
 			{
 				OBFolder.Text = FolderDialog.SelectedPath + "\\";
 			}
-			OBFolder.Text = OBFolder.Text;
 
 		}
 
